@@ -96,7 +96,7 @@ namespace Rentatia
 		{
 			if (pByteArray != null)
 			{
-				NativeMethods.FreeMemory((void*)pByteArray);
+				NativeMethods.FreeMemory(pByteArray);
 			}
 		}
 
@@ -108,7 +108,6 @@ namespace Rentatia
 		unsafe public static int Startup(string configurationFile, int startWinSock)
 		{
 			byte* ptr = null;
-			int num = 0;
 			if (configurationFile != null)
 			{
 				ptr = _StringToByteArray(null, configurationFile);
@@ -117,14 +116,13 @@ namespace Rentatia
 			// A null configuration file passes a null pointer to the native startup; the byte copy
 			// is freed only after the call returns, since the native side reads it during the
 			// call.
-			num = NativeMethods.McStartup((sbyte*)ptr, startWinSock);
+			int num = NativeMethods.McStartup((sbyte*)ptr, startWinSock);
 			if (ptr != null)
 			{
 				_FreeByteArray(ptr);
 			}
 
-			int result = num;
-			return result;
+			return num;
 		}
 
 		unsafe public static int GetErrorNumber()
@@ -132,8 +130,7 @@ namespace Rentatia
 			// The error number is read through a pointer from the native library each time rather
 			// than cached here.
 			int* ptr = NativeMethods.__mc_errno_location();
-			int result = *ptr;
-			return result;
+			return *ptr;
 		}
 
 		unsafe public static string GetErrorString(int errorNumber)
@@ -146,8 +143,7 @@ namespace Rentatia
 				text = new string(ptr);
 			}
 
-			string result = text;
-			return result;
+			return text;
 		}
 	}
 }
