@@ -116,13 +116,13 @@ namespace Rentatia
 			// A null configuration file passes a null pointer to the native startup; the byte copy
 			// is freed only after the call returns, since the native side reads it during the
 			// call.
-			int num = NativeMethods.McStartup((sbyte*)ptr, startWinSock);
+			int result = NativeMethods.McStartup((sbyte*)ptr, startWinSock);
 			if (ptr != null)
 			{
 				_FreeByteArray(ptr);
 			}
 
-			return num;
+			return result;
 		}
 
 		unsafe public static int GetErrorNumber()
